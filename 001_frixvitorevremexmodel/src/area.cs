@@ -10,7 +10,7 @@ namespace fr_ixvitor_evremex_model {
     [DebuggerStepThrough()]
     [GeneratedCode("xsd", "4.8.3928.0")]
     [Serializable()]
-    public class nodeItemViewPolyline {
+    public class area {
         private point[] pointField;
 
         private string strokeColorField;

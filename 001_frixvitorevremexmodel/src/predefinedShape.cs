@@ -10,7 +10,7 @@ namespace fr_ixvitor_evremex_model {
     [DesignerCategory("code")]
     [GeneratedCode("xsd", "4.8.3928.0")]
     [Serializable()]
-    public class nodeItemViewPredefinedShape {
+    public class predefinedShape {
         private object itemField;
 
         private point pointField;

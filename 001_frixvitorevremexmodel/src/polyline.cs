@@ -10,7 +10,7 @@ namespace fr_ixvitor_evremex_model {
     [DebuggerStepThrough()]
     [GeneratedCode("xsd", "4.8.3928.0")]
     [Serializable()]
-    public class nodeItemViewArea {
+    public class polyline {
         private point[] pointField;
 
         private string strokeColorField;

@@ -331,7 +331,7 @@ namespace evremex_csharp_model
                         {
                             deductionReport procesed = new deductionReport();
 
-                            if (report.ContainsKey("name") && report.GetValue("name").HasValues)
+                            if (report.ContainsKey("name") && !JSONUtil.IsNullOrEmpty(report.GetValue("name")))
                             {
                                 procesed.name = report["name"].ToString();
                             }
@@ -355,7 +355,7 @@ namespace evremex_csharp_model
 
                                 procesed.Item = deductionreport;
                             }
-                            else if(report.ContainsKey("error") && report.GetValue("error").HasValues)
+                            else if(report.ContainsKey("error") && !JSONUtil.IsNullOrEmpty(report.GetValue("error")))
                             {
                                 procesed.Item = report["error"].ToString();
                             }
@@ -620,8 +620,8 @@ namespace evremex_csharp_model
 
 
         /// <summary>
-        /// The "name", "analyticDetectionReport" and "error" keys must all be present, because each
-        /// is dereferenced without a null check.
+        /// The "analyticDetectionReport" key must be present, because it is dereferenced without a
+        /// null check.
         /// </summary>
         public class DetectionReportJsonConverter : JsonConverter<detectionReport>
         {
@@ -639,7 +639,7 @@ namespace evremex_csharp_model
 
                     JObject obj = JObject.Load(reader);
                     item = new detectionReport();
-                    if (obj["name"].HasValues)
+                    if (!JSONUtil.IsNullOrEmpty(obj["name"]))
                     {
                         item.name = (String)obj["name"];
                     }
@@ -650,7 +650,7 @@ namespace evremex_csharp_model
                     }
                     // "error" is checked after the analytic report. When both hold values, the
                     // error text replaces the report in Item.
-                    if(obj["error"].HasValues)
+                    if(!JSONUtil.IsNullOrEmpty(obj["error"]))
                     {
                         item.Item = obj["error"].ToString();
                     }
@@ -780,7 +780,7 @@ namespace evremex_csharp_model
 
                     if (obj["endpoint"] != null && obj["endpoint"].Type != JTokenType.Null)
                     {
-                        item.knowledgeSpaceName = (String)obj["endpoint"];
+                        item.endpoint = (String)obj["endpoint"];
                     }
 
                     if (obj["taskName"] != null && obj["taskName"].Type != JTokenType.Null)

@@ -53,7 +53,7 @@ namespace ralnovik
             {
                 if (keyValue.Value != null)
                 {
-                    if (keyValue.Key.Namespace != null)
+                    if (!string.IsNullOrEmpty(keyValue.Key.Namespace))
                     {
                         soapHeaders += "<gi:" + keyValue.Key.Name + " xmlns:gi=\"" + keyValue.Key.Namespace + "\">" + keyValue.Value + "</gi:" + keyValue.Key.Name + ">";
                     }

@@ -128,12 +128,13 @@ namespace PlatformStandIn
             {
                 subscribers = channels.ContainsKey(channel) ? new List<WebSocket>(channels[channel]) : new List<WebSocket>();
             }
+            var bytes = new ArraySegment<byte>(Encoding.UTF8.GetBytes(text));
             await sending.WaitAsync();
             try
             {
                 foreach (WebSocket socket in subscribers)
                 {
-                    await socket.SendAsync(new ArraySegment<byte>(Encoding.UTF8.GetBytes(text)), WebSocketMessageType.Text, true, CancellationToken.None);
+                    await socket.SendAsync(bytes, WebSocketMessageType.Text, true, CancellationToken.None);
                 }
             }
             finally

@@ -8,7 +8,7 @@ public class ModelJsonTests
 {
     const string Node = "{\"id\":\"n1\",\"type\":\"{urn:m}Task\",\"extends\":[\"{urn:m}Activity\",\"Base\"],\"status\":[\"CREATED\"],"
         + "\"property\":[{\"name\":\"Acceptance\",\"value\":\"ACCEPT\"}],"
-        + "\"brokenEdges\":{\"brokenEdge\":[{\"sourceId\":\"n1\",\"targetId\":\"n2\",\"edge\":{\"id\":\"e1\",\"type\":\"{urn:m}Flow\",\"mode\":\"DIRECTED\",\"source\":\"n1\",\"target\":\"n2\"}}]},"
+        + "\"brokenEdges\":{\"brokenEdge\":[{\"sourceId\":\"n1\",\"targetId\":\"n2\",\"edge\":{\"id\":\"e1\",\"type\":\"{urn:m}Flow\",\"mode\":\"DIRECTED\",\"source\":\"n1\",\"target\":\"n2\",\"modeling\":{\"itemView\":[{}]}}}]},"
         + "\"modeling\":{\"itemView\":[{}]},\"geolocation\":{\"itemView\":[{\"viewId\":\"v1\",\"point\":{\"latitude\":43.6,\"longitude\":1.4}}]}}";
 
     static nodeItemView View(string shape, string json) =>
@@ -34,10 +34,13 @@ public class ModelJsonTests
         Assert.Equal(43.6, ((point)n.geolocation[0].Item).latitude);
 
         Assert.Contains("\"type\": \"{urn:m}Task\"", JSONMarshaller.marshall(n));
-        var copy = JSONMarshaller.clone(new node { id = "n2", type = n.type, property = n.property });
-        Assert.Equal("n2", copy.id);
+        var copy = JSONMarshaller.clone(n);
         Assert.Equal(n.type, copy.type);
         Assert.Equal("Acceptance", copy.property[0].name);
+        Assert.Equal("n2", copy.brokenEdges[0].edge.target);
+        Assert.Single(copy.brokenEdges[0].edge.modeling);
+        Assert.Single(copy.modeling);
+        Assert.Equal(43.6, ((point)copy.geolocation[0].Item).latitude);
     }
 
     [Fact]
@@ -79,7 +82,7 @@ public class ModelJsonTests
     [Fact]
     public void SensorAnswersHoldTheirNodes()
     {
-        const string sensor = "{\"name\":\"s{0}\",\"externalUrl\":\"http://s\",\"storageExternalMedia\":true,\"locked\":false,\"status\":\"ACTIVE\",\"node\":{\"id\":\"n{0}\"}}";
+        const string sensor = "{\"name\":\"s{0}\",\"externalUrl\":\"http://s\",\"storageExternalMedia\":true,\"locked\":false,\"status\":\"ACTIVE\",\"node\":{\"id\":\"n{0}\",\"brokenEdges\":{\"brokenEdge\":[{}]}}}";
         var found = JSONMarshaller.unmarshall<findSensorByProtocolResponse>(
             "{\"sensorModel\":[" + sensor.Replace("{0}", "1") + "," + sensor.Replace("{0}", "2") + "]}");
 
@@ -88,9 +91,12 @@ public class ModelJsonTests
         Assert.True(found.sensorModel[0].storageExternalMedia);
         Assert.Equal(StatusType.ACTIVE, found.sensorModel[0].status);
         Assert.Equal("n2", found.sensorModel[1].node.id);
+        Assert.Single(JSONMarshaller.clone(found).sensorModel[1].node.brokenEdges);
+        Assert.Single(JSONMarshaller.clone(found.sensorModel[0]).node.brokenEdges);
 
-        var sync = JSONMarshaller.unmarshall<synchronizeResponse>("{\"node\":{\"id\":\"n3\"}}");
+        var sync = JSONMarshaller.unmarshall<synchronizeResponse>("{\"node\":{\"id\":\"n3\",\"brokenEdges\":{\"brokenEdge\":[{}]}}}");
         Assert.Equal("n3", ((node)sync.Item).id);
+        Assert.Single(((node)JSONMarshaller.clone(sync).Item).brokenEdges);
     }
 
     [Fact]
@@ -103,13 +109,16 @@ public class ModelJsonTests
     public void DeductionAndDetectionReportsKeepNamesResultsAndErrors()
     {
         var deductions = JSONMarshaller.unmarshall<deductionReports>("{\"deductionReport\":["
-            + "{\"name\":\"d1\",\"deductionResult\":{\"genericModel\":{\"node\":[{\"id\":\"n1\"},{\"id\":\"n2\"}]},\"deductionAnalyticReport\":{}}},"
+            + "{\"name\":\"d1\",\"deductionResult\":{\"genericModel\":{\"node\":[{\"id\":\"n1\",\"brokenEdges\":{\"brokenEdge\":[{}]}},{\"id\":\"n2\"}]},\"deductionAnalyticReport\":{}}},"
             + "{\"name\":\"d2\",\"error\":\"boom\"}]}");
 
         Assert.Equal("d1", deductions.deductionReport[0].name);
         Assert.Equal("n2", ((deductionResult)deductions.deductionReport[0].Item).genericModel.node[1].id);
         Assert.Equal("d2", deductions.deductionReport[1].name);
         Assert.Equal("boom", deductions.deductionReport[1].Item);
+        var deductionCopies = JSONMarshaller.clone(deductions);
+        Assert.Single(((deductionResult)deductionCopies.deductionReport[0].Item).genericModel.node[0].brokenEdges);
+        Assert.Equal("boom", deductionCopies.deductionReport[1].Item);
 
         var detections = JSONMarshaller.unmarshall<detectResponse>("{\"detectionReports\":{\"detectionReport\":["
             + "{\"name\":\"r1\",\"analyticDetectionReport\":{\"x\":1},\"error\":\"\"},"
@@ -119,6 +128,9 @@ public class ModelJsonTests
         Assert.IsType<AnalyticDetectionReportType>(detections.detectionReports[0].Item);
         Assert.Equal("r2", detections.detectionReports[1].name);
         Assert.Equal("lost", detections.detectionReports[1].Item);
+        var detectionCopies = JSONMarshaller.clone(detections);
+        Assert.Equal("r1", detectionCopies.detectionReports[0].name);
+        Assert.Equal("lost", detectionCopies.detectionReports[1].Item);
     }
 
     [Fact]
@@ -135,6 +147,9 @@ public class ModelJsonTests
         Assert.Equal(new DateTime(1970, 1, 2, 0, 0, 0, DateTimeKind.Utc), exchange.startDate.ToUniversalTime());
         Assert.Equal("failure", exchange.Item);
         Assert.Equal(ItemChoiceType5.fault, exchange.ItemElementName);
+        var copy = JSONMarshaller.clone(exchange);
+        Assert.Equal(exchange.startDate, copy.startDate);
+        Assert.Equal("failure", copy.Item);
 
         var onlyOut = JSONMarshaller.unmarshall<exchange>("{\"out\":\"result\"}");
         Assert.Equal(ItemChoiceType5.@out, onlyOut.ItemElementName);

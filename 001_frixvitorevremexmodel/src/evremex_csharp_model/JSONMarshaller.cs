@@ -167,6 +167,7 @@ namespace evremex_csharp_model
                 serializer.Converters.Add(new StringEnumConverter());
                 serializer.Converters.Add(new IsoDateTimeConverter());
                 serializer.Converters.Add(new QNameJsonConverter());
+                serializer.Converters.Add(new NodeJsonConverter());
                 serializer.NullValueHandling = NullValueHandling.Ignore;
                 serializer.MissingMemberHandling = MissingMemberHandling.Ignore;
 
@@ -212,8 +213,8 @@ namespace evremex_csharp_model
 
 
             /// <summary>
-            /// The fresh serializer carries only the enum, date and qualified-name converters, so
-            /// this converter is not re-entered for the value it is writing.
+            /// The fresh serializer carries the enum, date, qualified-name and node converters but not
+            /// this one, so it is not re-entered for the value it is writing.
             /// </summary>
             public override void WriteJson(JsonWriter writer, synchronizeResponse value, JsonSerializer s)
             {
@@ -221,6 +222,7 @@ namespace evremex_csharp_model
                 serializer.Converters.Add(new StringEnumConverter());
                 serializer.Converters.Add(new IsoDateTimeConverter());
                 serializer.Converters.Add(new QNameJsonConverter());
+                serializer.Converters.Add(new NodeJsonConverter());
                 serializer.NullValueHandling = NullValueHandling.Ignore;
                 serializer.MissingMemberHandling = MissingMemberHandling.Ignore;
 
@@ -231,7 +233,10 @@ namespace evremex_csharp_model
                     raw = stringWriter.ToString();
                 }
 
-                writer.WriteRawValue(JObject.Parse(raw).ToString());
+                // ReadJson takes the node under "node".
+                JObject json = JObject.Parse(raw);
+                json.Property("Item")?.Replace(new JProperty("node", json["Item"]));
+                writer.WriteRawValue(json.ToString());
             }
         }
 
@@ -278,6 +283,7 @@ namespace evremex_csharp_model
                 serializer.Converters.Add(new StringEnumConverter());
                 serializer.Converters.Add(new IsoDateTimeConverter());
                 serializer.Converters.Add(new QNameJsonConverter());
+                serializer.Converters.Add(new NodeJsonConverter());
                 serializer.NullValueHandling = NullValueHandling.Ignore;
                 serializer.MissingMemberHandling = MissingMemberHandling.Ignore;
 
@@ -378,6 +384,7 @@ namespace evremex_csharp_model
                 serializer.Converters.Add(new StringEnumConverter());
                 serializer.Converters.Add(new IsoDateTimeConverter());
                 serializer.Converters.Add(new QNameJsonConverter());
+                serializer.Converters.Add(new NodeJsonConverter());
                 serializer.NullValueHandling = NullValueHandling.Ignore;
                 serializer.MissingMemberHandling = MissingMemberHandling.Ignore;
 
@@ -388,15 +395,20 @@ namespace evremex_csharp_model
                     raw = stringWriter.ToString();
                 }
 
-                writer.WriteRawValue(JObject.Parse(raw).ToString());
+                // ReadJson takes each report's choice as "deductionResult" or "error".
+                JObject json = JObject.Parse(raw);
+                foreach (JObject report in json["deductionReport"] ?? new JArray())
+                {
+                    report.Property("Item")?.Replace(new JProperty(report["Item"].Type == JTokenType.String ? "error" : "deductionResult", report["Item"]));
+                }
+                writer.WriteRawValue(json.ToString());
             }
         }
 
 
         
         /// <summary>
-        /// Reads a wrapper object of the form {"itemView":[...]}. It writes a bare array instead,
-        /// so a written value does not have the shape this reader expects.
+        /// Reads and writes a wrapper object of the form {"itemView":[...]}.
         /// </summary>
         public class NodeItemViewArrayJsonConverter : JsonConverter<nodeItemView[]>
         {
@@ -470,7 +482,7 @@ namespace evremex_csharp_model
 
                 }
 
-                writer.WriteRawValue(jsonArray.ToString());
+                writer.WriteRawValue(new JObject(new JProperty("itemView", jsonArray)).ToString());
             }
         }
 
@@ -495,7 +507,6 @@ namespace evremex_csharp_model
                     // Load the object in a simpler Object
 
                     JObject obj = JObject.Load(reader);
-                    Console.WriteLine("voucou");
                     // A missing or null "point" falls through to "area". If "area" is also
                     // missing, the indexer returns null and ToString throws.
                     if(obj["point"] != null && obj["point"].Type != JTokenType.Null)
@@ -594,8 +605,8 @@ namespace evremex_csharp_model
 
            
             /// <summary>
-            /// Writing through a serializer without this converter avoids re-entering it. The flat
-            /// array is written as is, not in the nested form that is read.
+            /// Writing through a serializer without this converter avoids re-entering it. The reports
+            /// are written in the nested form that is read.
             /// </summary>
             public override void WriteJson(JsonWriter writer, detectResponse value, JsonSerializer s)
             {
@@ -603,6 +614,7 @@ namespace evremex_csharp_model
                 serializer.Converters.Add(new StringEnumConverter());
                 serializer.Converters.Add(new IsoDateTimeConverter());
                 serializer.Converters.Add(new QNameJsonConverter());
+                serializer.Converters.Add(new DetectionReportJsonConverter());
                 serializer.NullValueHandling = NullValueHandling.Ignore;
                 serializer.MissingMemberHandling = MissingMemberHandling.Ignore;
 
@@ -613,7 +625,12 @@ namespace evremex_csharp_model
                     raw = stringWriter.ToString();
                 }
 
-                writer.WriteRawValue(JObject.Parse(raw).ToString());
+                JObject json = JObject.Parse(raw);
+                if (json["detectionReports"] != null)
+                {
+                    json["detectionReports"] = new JObject(new JProperty("detectionReport", json["detectionReports"]));
+                }
+                writer.WriteRawValue(json.ToString());
             }
         }
 
@@ -676,7 +693,15 @@ namespace evremex_csharp_model
                     raw = stringWriter.ToString();
                 }
 
-                writer.WriteRawValue(JObject.Parse(raw).ToString());
+                // ReadJson takes the choice as "error" or "analyticDetectionReport", and needs the
+                // latter present.
+                JObject json = JObject.Parse(raw);
+                json.Property("Item")?.Replace(new JProperty(value.Item is string ? "error" : "analyticDetectionReport", json["Item"]));
+                if (json["analyticDetectionReport"] == null)
+                {
+                    json["analyticDetectionReport"] = null;
+                }
+                writer.WriteRawValue(json.ToString());
             }
         }
 
@@ -710,6 +735,7 @@ namespace evremex_csharp_model
                 serializer.Converters.Add(new StringEnumConverter());
                 serializer.Converters.Add(new IsoDateTimeConverter());
                 serializer.Converters.Add(new QNameJsonConverter());
+                serializer.Converters.Add(new NodeItemViewArrayJsonConverter());
                 serializer.NullValueHandling = NullValueHandling.Ignore;
                 serializer.MissingMemberHandling = MissingMemberHandling.Ignore;
 
@@ -720,7 +746,18 @@ namespace evremex_csharp_model
                     raw = stringWriter.ToString();
                 }
 
-                writer.WriteRawValue(JObject.Parse(raw).ToString());
+                // convertJsonNode and convertJsonEdge read the lists wrapped, as {"itemView":[...]}
+                // and {"brokenEdge":[...]}.
+                JObject json = JObject.Parse(raw);
+                foreach (JToken modeling in new List<JToken>(json.SelectTokens("$..modeling")))
+                {
+                    modeling.Replace(new JObject(new JProperty("itemView", modeling)));
+                }
+                if (json["brokenEdges"] != null)
+                {
+                    json["brokenEdges"] = new JObject(new JProperty("brokenEdge", json["brokenEdges"]));
+                }
+                writer.WriteRawValue(json.ToString());
             }
         }
 
@@ -859,8 +896,7 @@ namespace evremex_csharp_model
             }
 
             /// <summary>
-            /// The write uses a serializer without this converter, so epoch dates are written in
-            /// ISO form rather than as milliseconds.
+            /// The write uses a serializer without this converter, so it does not re-enter it.
             /// </summary>
             public override void WriteJson(JsonWriter writer, exchange value, JsonSerializer s)
             {
@@ -878,7 +914,14 @@ namespace evremex_csharp_model
                     raw = stringWriter.ToString();
                 }
 
-                writer.WriteRawValue(JObject.Parse(raw).ToString());
+                // ReadJson takes the dates as milliseconds since the Unix epoch, and Item under the
+                // name that ItemElementName records.
+                JObject json = JObject.Parse(raw);
+                DateTime origin = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+                json["startDate"] = (long)(value.startDate.ToUniversalTime() - origin).TotalMilliseconds;
+                json["endDate"] = (long)(value.endDate.ToUniversalTime() - origin).TotalMilliseconds;
+                json.Property("Item")?.Replace(new JProperty(value.ItemElementName.ToString(), json["Item"]));
+                writer.WriteRawValue(json.ToString());
             }
         }
 

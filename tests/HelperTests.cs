@@ -47,10 +47,12 @@ public class HelperTests
     {
         var properties = new[] { new property { name = "a", value = "1" } };
 
-        Assert.Equal("1", PropertyUtil.findPropertyByName("a", properties).value);
-        Assert.Null(PropertyUtil.findPropertyByName("b", properties));
-        Assert.Equal("b", PropertyUtil.findPropertyByName("b", properties, true).name);
-        Assert.Throws<Exception>(() => PropertyUtil.findPropertyByName("a", null));
+        Assert.Equal("1", PropertyUtil.findPropertyByName("a", ref properties).value);
+        Assert.Null(PropertyUtil.findPropertyByName("b", ref properties));
+        PropertyUtil.findPropertyByName("b", ref properties, true).value = "2";
+        Assert.Equal("2", PropertyUtil.findPropertyByName("b", ref properties).value);
+        property[] none = null;
+        Assert.Throws<Exception>(() => PropertyUtil.findPropertyByName("a", ref none));
     }
 
     [Fact]

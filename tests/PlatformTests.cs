@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Concurrent;
+using System.IO;
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
@@ -49,6 +50,26 @@ public class PlatformTests : IDisposable
     static string Content(string methodPath) =>
         new JObject { ["getResult"] = new JObject { ["jsonResult"] = new JObject { ["method_path"] = methodPath }.ToString() } }.ToString();
 
+    static string Message(string content) => new JObject { ["message"] = new JObject { ["content"] = content } }.ToString();
+
+    async Task<string> Publish(HttpClient http, string content) =>
+        await (await http.PostAsync("http://127.0.0.1:" + port + "/ws/pubsub/rioxo/" + RegExpHelper.toRegexFriendlyName("My Collab") + "/"
+            + RegExpHelper.toRegexFriendlyName("KS 1"), new StringContent(Message(content), Encoding.UTF8))).Content.ReadAsStringAsync();
+
+    async Task<UsecaseContext> JoinChannel(HttpClient http, WSockFunction function)
+    {
+        var user = new SystemUser("bob", "pw");
+        user.addUsecaseContext(new UsecaseContext("KS 1", "My Collab", "http://127.0.0.1:" + port + "/r-ioxo", null));
+        user.getUsecaseContext().addWSockFunction(function);
+        user.getUsecaseContext().startWSockUsecaseChannel();
+        for (int tries = 0; await Publish(http, Content("tasks/other")) != "1 subscriber(s)\n"; tries++)
+        {
+            Assert.True(tries < 100, "the channel was not joined");
+            await Task.Delay(50);
+        }
+        return user.getUsecaseContext();
+    }
+
     [Fact]
     public async Task SoapCallReturnsTheEchoedPayload()
     {
@@ -78,30 +99,45 @@ public class PlatformTests : IDisposable
     [Fact]
     public async Task ChannelMessageReachesTheFunctionOfItsMethodPath()
     {
-        var user = new SystemUser("bob", "pw");
-        user.addUsecaseContext(new UsecaseContext("KS 1", "My Collab", "http://127.0.0.1:" + port + "/r-ioxo", null));
         var function = new RecordingFunction("tasks/added");
-        user.getUsecaseContext().addWSockFunction(function);
-        user.getUsecaseContext().startWSockUsecaseChannel();
-        string channel = "http://127.0.0.1:" + port + "/ws/pubsub/rioxo/" + RegExpHelper.toRegexFriendlyName("My Collab") + "/" + RegExpHelper.toRegexFriendlyName("KS 1");
-
         using (var http = new HttpClient())
         {
-            async Task<string> Publish(string methodPath) =>
-                await (await http.PostAsync(channel, new StringContent(new JObject { ["message"] = new JObject { ["content"] = Content(methodPath) } }.ToString(), Encoding.UTF8)))
-                    .Content.ReadAsStringAsync();
-
-            for (int tries = 0; await Publish("tasks/other") != "1 subscriber(s)\n"; tries++)
+            UsecaseContext context = await JoinChannel(http, function);
+            // Longer than the listener's 8192-byte buffer, with an "é" across the buffer's end.
+            var content = JObject.Parse(Content("tasks/added"));
+            content["note"] = new string('é', 5000);
+            if ((8192 - Encoding.UTF8.GetByteCount(Message(content.ToString()).Split('é')[0])) % 2 == 0)
             {
-                Assert.True(tries < 100, "the channel was not joined");
-                await Task.Delay(50);
+                content["note"] = "x" + content["note"];
             }
-            await Publish("tasks/added");
-        }
+            await Publish(http, content.ToString());
 
-        Assert.True(function.Received.TryTake(out message received, TimeSpan.FromSeconds(10)));
-        Assert.Equal(Content("tasks/added"), received.content);
-        user.getUsecaseContext().stopWSockUsecaseChannel();
+            Assert.True(function.Received.TryTake(out message received, TimeSpan.FromSeconds(10)));
+            Assert.Equal(content.ToString(), received.content);
+            context.stopWSockUsecaseChannel();
+        }
         Assert.False(function.Received.TryTake(out _, TimeSpan.FromMilliseconds(200)));
+    }
+
+    [Fact]
+    public async Task ChannelClosedByThePlatformEndsTheListener()
+    {
+        TextWriter console = Console.Out;
+        var output = new StringWriter();
+        try
+        {
+            using (var http = new HttpClient())
+            {
+                await JoinChannel(http, new RecordingFunction("tasks/added"));
+            }
+            Console.SetOut(TextWriter.Synchronized(output));
+            platform.Stop();
+            await Task.Delay(500);
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        Assert.True(output.ToString().Split("Error to analyze msg").Length <= 2);
     }
 }

@@ -47,18 +47,27 @@ namespace calravio
                 var rcvBuffer = new byte[8192];
                 var rcvSegment = new ArraySegment<byte>(rcvBuffer);
                 string rcvMsg = "";
-                while (isStarted)
+                while (isStarted && socket.State == WebSocketState.Open)
                 {
                     try
                     {
                         WebSocketReceiveResult rcvResult = await socket.ReceiveAsync(rcvSegment, cts.Token);
+                        if (rcvResult.MessageType == WebSocketMessageType.Close)
+                        {
+                            // Closed by the platform or by stop(): answer the platform's close, and stop listening.
+                            if (socket.State == WebSocketState.CloseReceived)
+                            {
+                                await socket.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, null, CancellationToken.None);
+                            }
+                            break;
+                        }
                         byte[] msgBytes = rcvSegment.Skip(rcvSegment.Offset).Take(rcvResult.Count).ToArray();
                         rcvMsg = Encoding.UTF8.GetString(msgBytes);
                         while (!rcvResult.EndOfMessage)
                         {
                             rcvResult = await socket.ReceiveAsync(rcvSegment, cts.Token);
-                            msgBytes = rcvSegment.Skip(rcvSegment.Offset).Take(rcvResult.Count).ToArray();
-                            rcvMsg = rcvMsg + Encoding.UTF8.GetString(msgBytes);
+                            msgBytes = msgBytes.Concat(rcvSegment.Skip(rcvSegment.Offset).Take(rcvResult.Count)).ToArray();
+                            rcvMsg = Encoding.UTF8.GetString(msgBytes);
                         }
                         System.Console.WriteLine("rcvResult.EndOfMessage: " + rcvResult.EndOfMessage);
 
@@ -119,6 +128,10 @@ namespace calravio
         public void stop()
         {
             this.isStarted = false;
+            if (this.socket.State == WebSocketState.Open)
+            {
+                this.socket.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, null, CancellationToken.None);
+            }
         }
 
     }

@@ -36,7 +36,8 @@ namespace ralnovik
         public static AcceptanceType getAcceptanceStatus(node node)
         {
             AcceptanceType acceptanceState = AcceptanceType.UNDEFINED;
-            var acceptanceProperty = PropertyUtil.findPropertyByName("Acceptance", node.property);
+            property[] properties = node.property;
+            var acceptanceProperty = PropertyUtil.findPropertyByName("Acceptance", ref properties);
             if (acceptanceProperty != null)
             {
                 acceptanceState = (AcceptanceType) System.Enum.Parse(typeof(AcceptanceType), acceptanceProperty.value);
@@ -47,7 +48,8 @@ namespace ralnovik
         public static AchievedType getAchievedStatus(node node)
         {
             AchievedType achievedState = AchievedType.UNDEFINED;
-            var achievedProperty = PropertyUtil.findPropertyByName("Achieved", node.property);
+            property[] properties = node.property;
+            var achievedProperty = PropertyUtil.findPropertyByName("Achieved", ref properties);
             if (achievedProperty != null)
             {
                 achievedState = (AchievedType) System.Enum.Parse(typeof(AchievedType), achievedProperty.value);

@@ -9,7 +9,7 @@ namespace ralnovik
 {
     public class PropertyUtil
     {
-        public static property findPropertyByName(string name, property[] properties, bool createIfNotExits = false)
+        public static property findPropertyByName(string name, ref property[] properties, bool createIfNotExits = false)
         {
             if (properties == null)
             {

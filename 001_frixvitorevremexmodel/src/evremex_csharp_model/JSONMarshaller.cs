@@ -84,6 +84,15 @@ namespace evremex_csharp_model
             serializer.Converters.Add(new ExchangeJsonConverter());
         }
 
+        /// <summary>
+        /// Puts a written list, when there is one, in the wrapped form {"item":[...]} that the
+        /// readers take.
+        /// </summary>
+        static void wrap(JToken list, string item)
+        {
+            list?.Replace(new JObject(new JProperty(item, list)));
+        }
+
 
         
         /// <summary>
@@ -626,10 +635,7 @@ namespace evremex_csharp_model
                 }
 
                 JObject json = JObject.Parse(raw);
-                if (json["detectionReports"] != null)
-                {
-                    json["detectionReports"] = new JObject(new JProperty("detectionReport", json["detectionReports"]));
-                }
+                wrap(json["detectionReports"], "detectionReport");
                 writer.WriteRawValue(json.ToString());
             }
         }
@@ -751,12 +757,9 @@ namespace evremex_csharp_model
                 JObject json = JObject.Parse(raw);
                 foreach (JToken modeling in new List<JToken>(json.SelectTokens("$..modeling")))
                 {
-                    modeling.Replace(new JObject(new JProperty("itemView", modeling)));
+                    wrap(modeling, "itemView");
                 }
-                if (json["brokenEdges"] != null)
-                {
-                    json["brokenEdges"] = new JObject(new JProperty("brokenEdge", json["brokenEdges"]));
-                }
+                wrap(json["brokenEdges"], "brokenEdge");
                 writer.WriteRawValue(json.ToString());
             }
         }

@@ -116,7 +116,7 @@ namespace evremex_csharp_model
                     // An empty but non-null namespace still gets the braces, so the output is
                     // "{}b".
                     if (value.Namespace != null)
-                        writer.WriteValue("{" + value.Namespace.ToString() + "}" + value.Name.ToString());
+                        writer.WriteValue("{" + value.Namespace + "}" + value.Name);
                     else
                         writer.WriteValue(value.Name);
                 }
@@ -155,8 +155,7 @@ namespace evremex_csharp_model
                         int i = 0;
                         foreach (var sm in sensors)
                         {
-                            var sensor = unmarshall<sensorModel>(((JObject)sm).ToString());
-                            item.sensorModel[i] = sensor;
+                            item.sensorModel[i] = unmarshall<sensorModel>(((JObject)sm).ToString());
                             i++;
                         }
                     }
@@ -344,11 +343,11 @@ namespace evremex_csharp_model
                         int i = 0;
                         foreach (JObject report in reports)
                         {
-                            deductionReport procesed = new deductionReport();
+                            deductionReport processed = new deductionReport();
 
                             if (report.ContainsKey("name") && !JSONUtil.IsNullOrEmpty(report.GetValue("name")))
                             {
-                                procesed.name = report["name"].ToString();
+                                processed.name = report["name"].ToString();
                             }
 
                             // The "deductionResult" branch is checked first. "error" is read only
@@ -360,21 +359,21 @@ namespace evremex_csharp_model
 
                                 JObject info = (JObject)report["deductionResult"];
 
-                                deductionResult deductionreport = new deductionResult();
+                                deductionResult result = new deductionResult();
                                 
                                 // A result needs "genericModel" as an object and
                                 // "deductionAnalyticReport" present. A missing analytic report
                                 // throws when ToString is called on the null token.
-                                deductionreport.genericModel = PatchModelHelper.convertAndPatchGenericModel((JObject)info["genericModel"]);
-                                deductionreport.deductionAnalyticReport = unmarshall<deductionAnalyticReport>(info["deductionAnalyticReport"].ToString());
+                                result.genericModel = PatchModelHelper.convertAndPatchGenericModel((JObject)info["genericModel"]);
+                                result.deductionAnalyticReport = unmarshall<deductionAnalyticReport>(info["deductionAnalyticReport"].ToString());
 
-                                procesed.Item = deductionreport;
+                                processed.Item = result;
                             }
                             else if(report.ContainsKey("error") && !JSONUtil.IsNullOrEmpty(report.GetValue("error")))
                             {
-                                procesed.Item = report["error"].ToString();
+                                processed.Item = report["error"].ToString();
                             }
-                            lst[i] = procesed;
+                            lst[i] = processed;
                             i++;
                         }
                     }
@@ -436,17 +435,16 @@ namespace evremex_csharp_model
                     if (obj.ContainsKey("itemView") && obj.GetValue("itemView").HasValues)
                     {
                         JArray itemViews = (JArray)obj["itemView"];
-                        nodeItemView[] models = new nodeItemView[itemViews.Count];
+                        nodeItemView[] views = new nodeItemView[itemViews.Count];
 
                         int i = 0;
                         foreach (var itemView in itemViews)
                         {
-                            nodeItemView item = JSONMarshaller.convertJsonGeoLocItemView((JObject)itemView);
-                            models[i] = item;
+                            views[i] = convertJsonGeoLocItemView((JObject)itemView);
                             i++;
                         }
 
-                        return models;
+                        return views;
 
                     }
                 }
@@ -471,22 +469,18 @@ namespace evremex_csharp_model
                     // key.
                     if(typeof(point).IsInstanceOfType(item.Item))
                     {
-                        point p = (point)item.Item;
-                        obj["point"] = JObject.Parse(marshall<point>(p));
+                        obj["point"] = JObject.Parse(marshall((point)item.Item));
                     } else if (typeof(polyline).IsInstanceOfType(item.Item))
                     {
-                        polyline p = (polyline)item.Item;
-                        obj["polyline"] = JObject.Parse(marshall<polyline>(p));
+                        obj["polyline"] = JObject.Parse(marshall((polyline)item.Item));
                     }
                     else if (typeof(area).IsInstanceOfType(item.Item))
                     {
-                        area p = (area)item.Item;
-                        obj["area"] = JObject.Parse(marshall<area>(p));
+                        obj["area"] = JObject.Parse(marshall((area)item.Item));
                     }
                     else if (typeof(predefinedShape).IsInstanceOfType(item.Item))
                     {
-                        predefinedShape p = (predefinedShape)item.Item;
-                        obj["predefinedShape"] = JObject.Parse(marshall<predefinedShape>(p));
+                        obj["predefinedShape"] = JObject.Parse(marshall((predefinedShape)item.Item));
                     }
 
                 }
@@ -547,8 +541,7 @@ namespace evremex_csharp_model
                     p.latitudeSpecified = true;
                     p.longitudeSpecified = true;
                     p.altitudeSpecified = false;
-                    JObject pJson = new JObject();
-                    pJson = JObject.Parse(marshall<point>(p));
+                    JObject pJson = JObject.Parse(marshall<point>(p));
                     // After they have steered the serialization, the flags are removed, so the
                     // JSON carries only the coordinate members.
                     pJson.Remove("latitudeSpecified");
@@ -558,10 +551,7 @@ namespace evremex_csharp_model
                 }
                 else if (typeof(area).IsInstanceOfType(value.Item))
                 {
-                    area a = (area)value.Item;
-                    JObject aJson = new JObject();
-                    aJson = JObject.Parse(marshall<area>(a));
-                    json.Add("area", aJson);
+                    json.Add("area", JObject.Parse(marshall((area)value.Item)));
 
                 }
 
@@ -601,8 +591,7 @@ namespace evremex_csharp_model
                         {
                             // Each element goes through unmarshall, so
                             // DetectionReportJsonConverter applies to it.
-                            detectionReport models = unmarshall<detectionReport>(((JObject)report).ToString());
-                            item.detectionReports[i]=models;
+                            item.detectionReports[i] = unmarshall<detectionReport>(((JObject)report).ToString());
                             i++;
                         }
                     }
@@ -668,8 +657,7 @@ namespace evremex_csharp_model
                     }
                     if(obj["analyticDetectionReport"].HasValues)
                     {
-                        AnalyticDetectionReportType ana = unmarshall<AnalyticDetectionReportType>(obj["analyticDetectionReport"].ToString());
-                        item.Item = ana;
+                        item.Item = unmarshall<AnalyticDetectionReportType>(obj["analyticDetectionReport"].ToString());
                     }
                     // "error" is checked after the analytic report. When both hold values, the
                     // error text replaces the report in Item.
@@ -857,9 +845,7 @@ namespace evremex_csharp_model
                         // UTC, before the local offset is applied.
                         long timeStampFromJavascript = (long)obj["startDate"];
                         DateTime origin = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-                        DateTime javascriptDateTime = origin.AddMilliseconds(timeStampFromJavascript).ToLocalTime();
-
-                        item.startDate = javascriptDateTime;
+                        item.startDate = origin.AddMilliseconds(timeStampFromJavascript).ToLocalTime();
                     }
 
                     if (obj["endDate"] != null && obj["endDate"].Type != JTokenType.Null)
@@ -868,9 +854,7 @@ namespace evremex_csharp_model
                         // long cast.
                         long timeStampFromJavascript = (long)obj["endDate"];
                         DateTime origin = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-                        DateTime javascriptDateTime = origin.AddMilliseconds(timeStampFromJavascript).ToLocalTime();
-
-                        item.endDate = javascriptDateTime;
+                        item.endDate = origin.AddMilliseconds(timeStampFromJavascript).ToLocalTime();
                     }
 
                     if (obj["in"] != null && obj["in"].Type != JTokenType.Null)
@@ -935,7 +919,7 @@ namespace evremex_csharp_model
         public static node convertJsonNode(JObject item)
         {
             
-            fr_ixvitor_evremex_model.node nodeModel = new fr_ixvitor_evremex_model.node();
+            node nodeModel = new node();
 
             if (item["id"] != null && item["id"].Type != JTokenType.Null)
             {
@@ -951,15 +935,14 @@ namespace evremex_csharp_model
             {
                 // Each entry must be a string in the qualified-name form.
                 JArray exts = (JArray)item["extends"];
-                var exten = new XmlQualifiedName[exts.Count];
+                var extends = new XmlQualifiedName[exts.Count];
                 int i = 0;
                 foreach (var ext in exts)
                 {
-                    string ex = (String)ext;
-                    exten[i] = QNameUtil.parse(ex);
+                    extends[i] = QNameUtil.parse((String)ext);
                     i++;
                 }
-                nodeModel.extends = exten;
+                nodeModel.extends = extends;
             }
 
             if (item["status"] != null && item["status"].Type != JTokenType.Null)
@@ -969,10 +952,9 @@ namespace evremex_csharp_model
                 JArray stats = (JArray)item["status"];
                 var stat = new statusType[stats.Count];
                 int i = 0;
-                foreach (var stato in stats)
+                foreach (var statusName in stats)
                 {
-                    string ex = (String)stato;
-                    stat[i] = (statusType) Enum.Parse(typeof(statusType), ex);
+                    stat[i] = (statusType) Enum.Parse(typeof(statusType), (String)statusName);
                     i++;
                 }
                 nodeModel.status = stat;
@@ -997,11 +979,11 @@ namespace evremex_csharp_model
             {
                 // Broken edges are wrapped as {"brokenEdge":[...]}. An empty wrapper leaves
                 // brokenEdges null.
-                JObject stat = (JObject)item["brokenEdges"];
-                if (stat["brokenEdge"] != null && stat["brokenEdge"].Type != JTokenType.Null)
+                JObject wrapper = (JObject)item["brokenEdges"];
+                if (wrapper["brokenEdge"] != null && wrapper["brokenEdge"].Type != JTokenType.Null)
                 {
-                    JArray edges = (JArray)stat["brokenEdge"];
-                    var edge = new nodeBrokenEdge[edges.Count];
+                    JArray edges = (JArray)wrapper["brokenEdge"];
+                    var brokenEdges = new nodeBrokenEdge[edges.Count];
                     int i = 0;
                     foreach (var edgeToken in edges)
                     {
@@ -1020,10 +1002,10 @@ namespace evremex_csharp_model
                         {
                             brokenEdge.edge = convertJsonEdge((JObject)edg["edge"]);
                         }
-                        edge[i] = brokenEdge;
+                        brokenEdges[i] = brokenEdge;
                         i++;
                     }
-                    nodeModel.brokenEdges = edge;
+                    nodeModel.brokenEdges = brokenEdges;
                 }
             }
 
@@ -1031,10 +1013,10 @@ namespace evremex_csharp_model
             {
                 // The modeling packages sit under "itemView". Each one goes through the full
                 // marshaller, so all registered converters apply.
-                JObject stat = (JObject)item["modeling"];
-                if (stat["itemView"] != null && stat["itemView"].Type != JTokenType.Null)
+                JObject wrapper = (JObject)item["modeling"];
+                if (wrapper["itemView"] != null && wrapper["itemView"].Type != JTokenType.Null)
                 {
-                    JArray models = (JArray)stat["itemView"];
+                    JArray models = (JArray)wrapper["itemView"];
                     nodePackage[] modeling = new nodePackage[models.Count];
                     int i = 0;
 
@@ -1052,16 +1034,16 @@ namespace evremex_csharp_model
             {
                 // Geolocation views use the same "itemView" wrapper. Each view goes through
                 // convertJsonGeoLocItemView, which swallows errors from shape parsing.
-                JObject stat = (JObject)item["geolocation"];
-                if (stat["itemView"] != null && stat["itemView"].Type != JTokenType.Null)
+                JObject wrapper = (JObject)item["geolocation"];
+                if (wrapper["itemView"] != null && wrapper["itemView"].Type != JTokenType.Null)
                 {
-                    JArray stats = (JArray)stat["itemView"];
-                    var itemView = new nodeItemView[stats.Count];
+                    JArray views = (JArray)wrapper["itemView"];
+                    var itemView = new nodeItemView[views.Count];
                     int i = 0;
 
-                    foreach (var gill in stats)
+                    foreach (var view in views)
                     {
-                        itemView[i] = convertJsonGeoLocItemView((JObject)gill);
+                        itemView[i] = convertJsonGeoLocItemView((JObject)view);
                         i++;
                     }
 
@@ -1085,7 +1067,7 @@ namespace evremex_csharp_model
         public static edge convertJsonEdge(JObject item)
         {
             
-            fr_ixvitor_evremex_model.edge edgeModel = new fr_ixvitor_evremex_model.edge();
+            edge edgeModel = new edge();
 
             if (item["id"] != null && item["id"].Type != JTokenType.Null)
             {
@@ -1133,10 +1115,10 @@ namespace evremex_csharp_model
 
             if (item["modeling"] != null && item["modeling"].Type != JTokenType.Null)
             {
-                JObject stat = (JObject)item["modeling"];
-                if (stat["itemView"] != null && stat["itemView"].Type != JTokenType.Null)
+                JObject wrapper = (JObject)item["modeling"];
+                if (wrapper["itemView"] != null && wrapper["itemView"].Type != JTokenType.Null)
                 {
-                    JArray models = (JArray)stat["itemView"];
+                    JArray models = (JArray)wrapper["itemView"];
                     edgePackage[] modeling = new edgePackage[models.Count];
                     int i = 0;
 
@@ -1200,29 +1182,25 @@ namespace evremex_csharp_model
                 // Marshall the point
                 if (iv.ContainsKey("point") && iv.GetValue("point").HasValues)
                 {
-                    point p = (point)unmarshall<point>(((JObject)iv["point"]).ToString());
-                    model.Item = p;
+                    model.Item = unmarshall<point>(((JObject)iv["point"]).ToString());
 
                 }
 
                 // Marshall the polyline 
                 else if (iv.ContainsKey("polyline") && iv.GetValue("polyline").HasValues)
                 {
-                    polyline p = (polyline)unmarshall<polyline>(((JObject)iv["polyline"]).ToString());
-                    model.Item = p;
+                    model.Item = unmarshall<polyline>(((JObject)iv["polyline"]).ToString());
                 }
 
                 // Marshall the area
                 else if (iv.ContainsKey("area") && iv.GetValue("area").HasValues)
                 {
-                    area p = (area)unmarshall<area>(((JObject)iv["area"]).ToString());
-                    model.Item = p;
+                    model.Item = unmarshall<area>(((JObject)iv["area"]).ToString());
                 }
 
                 else if (iv.ContainsKey("predefinedShape") && iv.GetValue("predefinedShape").HasValues)
                 {
-                    predefinedShape p = (predefinedShape)unmarshall<predefinedShape>(((JObject)iv["predefinedShape"]).ToString());
-                    model.Item = p;
+                    model.Item = unmarshall<predefinedShape>(((JObject)iv["predefinedShape"]).ToString());
 
                 }
             }

@@ -47,8 +47,7 @@ namespace ralnovik
                 List<property> row = new List<property>();
                 for (int j = 0; j < array.Count(); j++)
                 {
-                    property property = JSONMarshaller.convertJsonProperty((JObject) array[j]);
-                    row.Add(property);
+                    row.Add(JSONMarshaller.convertJsonProperty((JObject) array[j]));
                 }
                 table.Add(row);
             }

@@ -15,7 +15,7 @@ namespace ralnovik
     {
         public static string ConstructSoapRequest(string payload, Dictionary<XmlQualifiedName, string> header)
         {
-            String soapHeader = null;
+            String soapEnvelope = null;
 
             if (payload.IndexOf("<?xml version=\"1.0\" encoding=\"utf-16\"?>") >= 0)
             {
@@ -29,7 +29,7 @@ namespace ralnovik
 
             if (header != null)
             {
-                soapHeader = string.Format(@"<?xml version=""1.0"" encoding=""utf-8""?>
+                soapEnvelope = string.Format(@"<?xml version=""1.0"" encoding=""utf-8""?>
     <s:Envelope xmlns:s=""http://schemas.xmlsoap.org/soap/envelope/"">
         <s:Header>{0}</s:Header>
         <s:Body>{1}</s:Body>
@@ -37,13 +37,13 @@ namespace ralnovik
             }
             else
             {
-                soapHeader = string.Format(@"<?xml version=""1.0"" encoding=""utf-8""?>
+                soapEnvelope = string.Format(@"<?xml version=""1.0"" encoding=""utf-8""?>
     <s:Envelope xmlns:s=""http://schemas.xmlsoap.org/soap/envelope/"">
         <s:Body>{0}</s:Body>
     </s:Envelope>", payload);
             }
 
-            return soapHeader;
+            return soapEnvelope;
         }
 
         private static string ConstructSoapHeader(Dictionary<XmlQualifiedName, string> header)
@@ -84,16 +84,16 @@ namespace ralnovik
         public static XmlElement ParseSoapMsgAndGetBody(string response)
         {
 
-            XmlElement xmlDocument = null;
+            XmlElement bodyElement = null;
             if (response != null)
             {
                 XDocument xdoc = XDocument.Parse(response);
 
                 XNamespace soap = "http://schemas.xmlsoap.org/soap/envelope/";
-                xmlDocument = ((XElement)xdoc.Descendants(soap + "Body").First().FirstNode).ToXmlElement();
+                bodyElement = ((XElement)xdoc.Descendants(soap + "Body").First().FirstNode).ToXmlElement();
             }
 
-            return xmlDocument;
+            return bodyElement;
         }
 
         public static XmlElement ToXmlElement(this XElement el)
